@@ -93,7 +93,7 @@ INSERT INTO dbo.alumnos_examen VALUES (4, '2025-2026', '1', 3, 123, '001', 1, 'A
     /// <summary>
     /// The main form as the program starts it, shown on the UI thread. Message boxes are answered
     /// from Respuestas (OK or Yes when it is empty) and their texts kept in Mensajes; any other
-    /// form that opens is handed to AlAbrir, which must close it.
+    /// dialog that opens is handed to AlAbrir, which must close it.
     /// </summary>
     public class Pantalla : IDisposable
     {
@@ -101,8 +101,11 @@ INSERT INTO dbo.alumnos_examen VALUES (4, '2025-2026', '1', 3, 123, '001', 1, 'A
         public readonly List<String> Mensajes = new List<String>();
         public readonly Queue<DialogResult> Respuestas = new Queue<DialogResult>();
         public Action<Form> AlAbrir;
+        /// <summary>The path that the next file or folder dialog answers; null cancels it.</summary>
+        public String Ruta;
         readonly System.Windows.Forms.Timer vigilante = new System.Windows.Forms.Timer();
-        readonly HashSet<Form> atendidas = new HashSet<Form>();
+        readonly Dictionary<Form, int> vistas = new Dictionary<Form, int>();
+        readonly Dictionary<Form, DialogResult> respuestas = new Dictionary<Form, DialogResult>();
 
         public Pantalla(String grupo = "GRUPO-COMPUTACION")
         {
@@ -116,19 +119,47 @@ INSERT INTO dbo.alumnos_examen VALUES (4, '2025-2026', '1', 3, 123, '001', 1, 'A
 
         void Vigila(object sender, EventArgs e)
         {
+            foreach (Form f in new List<Form>(vistas.Keys))
+                if (!f.Visible) { vistas.Remove(f); respuestas.Remove(f); }
             foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
             {
-                if (f == Form || !f.Visible || atendidas.Contains(f)) continue;
-                atendidas.Add(f);
-                if (f.GetType().Name == "MessageBoxForm")
-                {
-                    Mensajes.Add((String)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                    MessageBoxButtons botones = (MessageBoxButtons)f.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                    f.DialogResult = Respuestas.Count > 0 ? Respuestas.Dequeue() : (botones == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK);
-                }
-                else if (AlAbrir != null) AlAbrir(f);
-                else f.Close();
+                // A dialog is first answered on the second tick that sees it, once its modal loop
+                // runs, and the answer is given again while it stays open: Mono may lose a
+                // DialogResult set too early. A dialog may show the same form again.
+                if (f == Form || !f.Visible || !f.Modal) continue;
+                vistas[f] = vistas.ContainsKey(f) ? vistas[f] + 1 : 1;
+                if (vistas[f] == 2) Atiende(f);
+                if (vistas[f] >= 2 && vistas[f] % 5 == 2 && respuestas.ContainsKey(f)) Responde(f);
             }
+        }
+
+        void Atiende(Form f)
+        {
+            if (f.GetType().Name == "MessageBoxForm")
+            {
+                Mensajes.Add((String)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                MessageBoxButtons botones = (MessageBoxButtons)f.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                respuestas[f] = Respuestas.Count > 0 ? Respuestas.Dequeue() : (botones == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK);
+            }
+            else if (f.GetType().Name == "DialogForm") respuestas[f] = Ruta != null ? DialogResult.OK : DialogResult.Cancel;
+            else if (AlAbrir != null) AlAbrir(f);
+            else f.Close();
+        }
+
+        void Responde(Form f)
+        {
+            if (f.GetType().Name == "DialogForm" && Ruta != null)
+            {
+                // Mono's file and folder dialogs: the answer goes where their OK button puts it.
+                Object dialogo = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                if (dialogo is FileDialog)
+                {
+                    typeof(FileDialog).GetField("fileNames", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dialogo, new String[] { Ruta });
+                    typeof(FileDialog).GetField("disable_form_closed_event", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dialogo, true);
+                }
+                else typeof(FolderBrowserDialog).GetField("selectedPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dialogo, Ruta);
+            }
+            f.DialogResult = respuestas[f];
         }
 
         public T Control<T>(String nombre)
@@ -150,6 +181,13 @@ INSERT INTO dbo.alumnos_examen VALUES (4, '2025-2026', '1', 3, 123, '001', 1, 'A
                 foreach (String t in timers) pendiente |= Control<System.Windows.Forms.Timer>(t).Enabled;
             }
             Application.DoEvents();
+        }
+
+        /// <summary>A click on a control, as the user gives it.</summary>
+        public void Clic(String nombre)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Control<Control>(nombre), new Object[] { EventArgs.Empty });
+            Espera();
         }
 
         public DataGridView Grid { get { return Control<DataGridView>("dataGridViewGrupos"); } }
