@@ -31,14 +31,7 @@ namespace ExamenesAlumnos.escolarDataSetTableAdapters
 
         protected DataTable consulta(String txt_consulta, params SqlParameter[] parametros)
         {
-            DataTable dt = new DataTable();
-            using (SqlCommand command = new SqlCommand(txt_consulta, Connection))
-            using (SqlDataAdapter adapter = new SqlDataAdapter(command))
-            {
-                command.Parameters.AddRange(parametros);
-                adapter.Fill(dt);
-            }
-            return dt;
+            return ComunesCalif.Datos.Consulta(Connection.ConnectionString, txt_consulta, parametros);
         }
     }
 

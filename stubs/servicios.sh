@@ -30,7 +30,8 @@ done
 if ! (exec 3<>/dev/tcp/127.0.0.1/$PUERTO_SQL) 2>/dev/null; then
     dotnet build -v q -nologo "$raiz/stubs/SqlServer/SqlServer.csproj" -o "$raiz/stubs/SqlServer/bin/salida" >/dev/null
     nohup dotnet "$raiz/stubs/SqlServer/bin/salida/SqlServer.dll" "$PUERTO_SQL" \
-        "Host=127.0.0.1;Port=$PUERTO_PG;Username=postgres" >/tmp/examenesalumnos-sqlserver.log 2>&1 &
+        "Host=127.0.0.1;Port=$PUERTO_PG;Username=postgres" >"$DATOS_PG/sqlserver.log" 2>&1 &
+    echo $! >"$DATOS_PG/sqlserver.pid"
     for i in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/$PUERTO_SQL) 2>/dev/null && break; sleep 0.2; done
 fi
 

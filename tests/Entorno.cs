@@ -85,8 +85,8 @@ INSERT INTO dbo.grupos_examen VALUES
  (4, '2025-2026', '1', 3, 124, '002', 1002, '1', 2, NULL, '011', '2026-03-16 10:00', 'B-2', NULL, NULL, NULL),
  (3, '2025-2026', '1', 3, 123, '003', 1002, '1', 1, 2020, '012', '2026-03-17 11:00', 'C-3', NULL, 12, '2026-03-21'),
  (5, '2025-2026', '1', 3, 125, '004', 1001, '2', 3, 2020, '013', '2026-03-18 12:00', 'D-4', NULL, NULL, NULL);
-INSERT INTO dbo.alumnos_examen VALUES (4, '2025-2026', '1', 3, 123, '001', 1, 'Alumno Uno'), (4, '2025-2026', '1', 3, 123, '001', 2, 'Alumno Dos'),
- (4, '2025-2026', '1', 3, 124, '002', 3, 'Alumno Tres');");
+INSERT INTO dbo.alumnos_examen VALUES (4, '2025-2026', '1', 3, 123, '001', 1, 'Alumno Uno', 8), (4, '2025-2026', '1', 3, 123, '001', 2, 'Alumno Dos', 6),
+ (4, '2025-2026', '1', 3, 124, '002', 3, 'Alumno Tres', 9);");
         }
     }
 
@@ -198,15 +198,28 @@ INSERT INTO dbo.alumnos_examen VALUES (4, '2025-2026', '1', 3, 123, '001', 1, 'A
             Espera();
         }
 
-        /// <summary>Chooses the operation and runs it on the given rows (none: Todos).</summary>
+        /// <summary>Chooses the operation and runs it with Seleccionados on the given rows.</summary>
         public void Opera(String operacion, params int[] filas)
+        {
+            Elige(operacion);
+            Grid.ClearSelection();
+            foreach (int f in filas) Grid.Rows[f].Selected = true;
+            Control<Button>("buttonSeleccionados").PerformClick();
+            Espera();
+        }
+
+        /// <summary>Chooses the operation and runs it with Todos.</summary>
+        public void Todos(String operacion)
+        {
+            Elige(operacion);
+            Control<Button>("buttonTodos").PerformClick();
+            Espera();
+        }
+
+        void Elige(String operacion)
         {
             ComboBox combo = Control<ComboBox>("comboBoxOperacion");
             combo.SelectedIndex = combo.Items.IndexOf(operacion);
-            Grid.ClearSelection();
-            foreach (int f in filas) Grid.Rows[f].Selected = true;
-            Control<Button>(filas.Length > 0 ? "buttonSeleccionados" : "buttonTodos").PerformClick();
-            Espera();
         }
 
         public void Dispose()

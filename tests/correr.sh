@@ -4,6 +4,12 @@
 # that holds the program's copy and the runner. Extra arguments go to xunit.console.
 set -e
 raiz=$(cd "$(dirname "$0")/.." && pwd)
+# Servers of their own, on a fresh data folder and other ports, stopped at the end.
+datos=$(mktemp -d)
+chmod 755 "$datos"
+export DATOS_PG=$datos/pg PUERTO_PG=55433 PUERTO_SQL=14330
+export CADENA_CONEXION="Data Source=127.0.0.1,$PUERTO_SQL;Initial Catalog=escolar;User ID=sa;Password=x"
+trap 'kill $(cat "$DATOS_PG/sqlserver.pid"); runuser -u postgres -- /usr/lib/postgresql/15/bin/pg_ctl -D "$DATOS_PG" -m fast stop >/dev/null' EXIT
 bash "$raiz/stubs/servicios.sh"
 dotnet build -nologo -v q "$raiz/tests/Tests.csproj" -o "$raiz/tests/bin/salida"
 id 'ESCOLAR\supervisor' >/dev/null 2>&1 || useradd --badname -m 'ESCOLAR\supervisor'

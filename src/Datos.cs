@@ -1,0 +1,55 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace ComunesCalif
+{
+    /// <summary>
+    /// The queries on the exam groups that the dialogs share. An exam group is named by its exam
+    /// type, school period, month, subject and group.
+    /// </summary>
+    public static class Datos
+    {
+        public static DataTable Consulta(String cadena_conexion, String txt_consulta, params SqlParameter[] parametros)
+        {
+            DataTable dt = new DataTable();
+            using (SqlDataAdapter adapter = new SqlDataAdapter(txt_consulta, cadena_conexion))
+            {
+                adapter.SelectCommand.Parameters.AddRange(parametros);
+                adapter.Fill(dt);
+            }
+            return dt;
+        }
+
+        static SqlParameter[] parametrosGrupo(int clave_tipo_examen, String clave_ciclo_escolar, String periodo, int mes, String clave_materia, String clave_grupo)
+        {
+            return new SqlParameter[] {
+                new SqlParameter("@clave_tipo_examen", clave_tipo_examen), new SqlParameter("@clave_ciclo_escolar", clave_ciclo_escolar),
+                new SqlParameter("@periodo", periodo), new SqlParameter("@mes", mes),
+                new SqlParameter("@clave_materia", clave_materia), new SqlParameter("@clave_grupo", clave_grupo)
+            };
+        }
+
+        const String FILTRO_GRUPO = " WHERE g.clave_tipo_examen = @clave_tipo_examen AND g.clave_ciclo_escolar = @clave_ciclo_escolar AND g.periodo = @periodo "
+            + " AND g.mes = @mes AND g.clave_materia = @clave_materia AND g.clave_grupo = @clave_grupo ";
+
+        /// <summary>The group with its subject and teacher; no row when it doesn't exist.</summary>
+        public static DataTable Grupo(String cadena_conexion, int clave_tipo_examen, String clave_ciclo_escolar, String periodo, int mes, String clave_materia, String clave_grupo)
+        {
+            return Consulta(cadena_conexion, "SELECT m.clave_habitat, g.clave_grupo, m.nombre_materia, p.nombre_profesor, g.rpe_profesor, g.fecha_examen, g.clave_salon "
+                + " FROM dbo.grupos_examen g INNER JOIN dbo.materias m ON m.clave_materia = g.clave_materia "
+                + " INNER JOIN dbo.profesores p ON p.rpe_profesor = g.rpe_profesor " + FILTRO_GRUPO,
+                parametrosGrupo(clave_tipo_examen, clave_ciclo_escolar, periodo, mes, clave_materia, clave_grupo));
+        }
+
+        /// <summary>The students examined in the group, by name, with their grades.</summary>
+        public static DataTable Alumnos(String cadena_conexion, int clave_tipo_examen, String clave_ciclo_escolar, String periodo, int mes, String clave_materia, String clave_grupo)
+        {
+            return Consulta(cadena_conexion, "SELECT a.clave_alumno, a.nombre_alumno, a.calificacion FROM dbo.alumnos_examen a "
+                + " INNER JOIN dbo.grupos_examen g ON g.clave_tipo_examen = a.clave_tipo_examen AND g.clave_ciclo_escolar = a.clave_ciclo_escolar "
+                + "   AND g.periodo = a.periodo AND g.mes = a.mes AND g.clave_materia = a.clave_materia AND g.clave_grupo = a.clave_grupo "
+                + FILTRO_GRUPO + " ORDER BY a.nombre_alumno",
+                parametrosGrupo(clave_tipo_examen, clave_ciclo_escolar, periodo, mes, clave_materia, clave_grupo));
+        }
+    }
+}
