@@ -84,6 +84,7 @@ CREATE TABLE dbo.alumnos_examen (
     clave_alumno int NOT NULL,
     nombre_alumno varchar(120) NOT NULL,
     calificacion smallint,
+    usuario_captura varchar(30),
     PRIMARY KEY (clave_tipo_examen, clave_ciclo_escolar, periodo, mes, clave_materia, clave_grupo, clave_alumno),
     FOREIGN KEY (clave_tipo_examen, clave_ciclo_escolar, periodo, mes, clave_materia, clave_grupo) REFERENCES dbo.grupos_examen
 );

@@ -190,6 +190,19 @@ INSERT INTO dbo.alumnos_examen VALUES (4, '2025-2026', '1', 3, 123, '001', 1, 'A
             Espera();
         }
 
+        /// <summary>
+        /// Clicks a button of an open dialog once the watcher's tick is over, so that a message box
+        /// it shows gets answered, then closes the dialog if it is still open.
+        /// </summary>
+        public static void Pulsa(Form dialogo, String boton)
+        {
+            dialogo.BeginInvoke((Action)(() =>
+            {
+                ((Button)dialogo.Controls[boton]).PerformClick();
+                if (dialogo.Visible) dialogo.Close();
+            }));
+        }
+
         public DataGridView Grid { get { return Control<DataGridView>("dataGridViewGrupos"); } }
 
         public void Elige(String combo, int indice)
