@@ -85,6 +85,7 @@ CREATE TABLE dbo.alumnos_examen (
     nombre_alumno varchar(120) NOT NULL,
     calificacion smallint,
     usuario_captura varchar(30),
+    pagado boolean NOT NULL DEFAULT false,
     PRIMARY KEY (clave_tipo_examen, clave_ciclo_escolar, periodo, mes, clave_materia, clave_grupo, clave_alumno),
     FOREIGN KEY (clave_tipo_examen, clave_ciclo_escolar, periodo, mes, clave_materia, clave_grupo) REFERENCES dbo.grupos_examen
 );

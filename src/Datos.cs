@@ -33,6 +33,17 @@ namespace ComunesCalif
         const String FILTRO_GRUPO = " WHERE g.clave_tipo_examen = @clave_tipo_examen AND g.clave_ciclo_escolar = @clave_ciclo_escolar AND g.periodo = @periodo "
             + " AND g.mes = @mes AND g.clave_materia = @clave_materia AND g.clave_grupo = @clave_grupo ";
 
+        /// <summary>"Exam type, period description, month name" of a document's header.</summary>
+        public static String DescripcionExamen(String cadena_conexion, Decimal clave_tipo_examen, String clave_ciclo_escolar, String periodo, int mes)
+        {
+            DataTable dt = Consulta(cadena_conexion, "SELECT t.nombre, c.descripcion FROM dbo.tipos_examen t, dbo.ciclos c "
+                + " WHERE t.clave_tipo_examen = @clave_tipo_examen AND c.clave_ciclo_escolar = @clave_ciclo_escolar AND c.periodo = @periodo",
+                new SqlParameter("@clave_tipo_examen", (int)clave_tipo_examen), new SqlParameter("@clave_ciclo_escolar", clave_ciclo_escolar), new SqlParameter("@periodo", periodo));
+            String mes_texto = new System.Globalization.CultureInfo("es-MX").DateTimeFormat.GetMonthName(mes).ToUpper();
+            if (dt.Rows.Count == 0) return mes_texto;
+            return dt.Rows[0]["nombre"].ToString() + ", " + dt.Rows[0]["descripcion"].ToString() + " (" + clave_ciclo_escolar + "/" + periodo + "), " + mes_texto;
+        }
+
         /// <summary>The group with its subject and teacher; no row when it doesn't exist.</summary>
         public static DataTable Grupo(String cadena_conexion, int clave_tipo_examen, String clave_ciclo_escolar, String periodo, int mes, String clave_materia, String clave_grupo)
         {
@@ -42,10 +53,10 @@ namespace ComunesCalif
                 parametrosGrupo(clave_tipo_examen, clave_ciclo_escolar, periodo, mes, clave_materia, clave_grupo));
         }
 
-        /// <summary>The students examined in the group, by name, with their grades.</summary>
+        /// <summary>The students examined in the group, by name, with their grades and payment.</summary>
         public static DataTable Alumnos(String cadena_conexion, int clave_tipo_examen, String clave_ciclo_escolar, String periodo, int mes, String clave_materia, String clave_grupo)
         {
-            return Consulta(cadena_conexion, "SELECT a.clave_alumno, a.nombre_alumno, a.calificacion FROM dbo.alumnos_examen a "
+            return Consulta(cadena_conexion, "SELECT a.clave_alumno, a.nombre_alumno, a.calificacion, a.pagado FROM dbo.alumnos_examen a "
                 + " INNER JOIN dbo.grupos_examen g ON g.clave_tipo_examen = a.clave_tipo_examen AND g.clave_ciclo_escolar = a.clave_ciclo_escolar "
                 + "   AND g.periodo = a.periodo AND g.mes = a.mes AND g.clave_materia = a.clave_materia AND g.clave_grupo = a.clave_grupo "
                 + FILTRO_GRUPO + " ORDER BY a.nombre_alumno",

@@ -7,6 +7,7 @@ using System.IO;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
+using System.Drawing.Printing;
 using System.Windows.Forms;
 using Xunit;
 
@@ -85,8 +86,9 @@ INSERT INTO dbo.grupos_examen VALUES
  (4, '2025-2026', '1', 3, 124, '002', 1002, '1', 2, NULL, '011', '2026-03-16 10:00', 'B-2', NULL, NULL, NULL),
  (3, '2025-2026', '1', 3, 123, '003', 1002, '1', 1, 2020, '012', '2026-03-17 11:00', 'C-3', NULL, 12, '2026-03-21'),
  (5, '2025-2026', '1', 3, 125, '004', 1001, '2', 3, 2020, '013', '2026-03-18 12:00', 'D-4', NULL, NULL, NULL);
-INSERT INTO dbo.alumnos_examen VALUES (4, '2025-2026', '1', 3, 123, '001', 1, 'Alumno Uno', 8), (4, '2025-2026', '1', 3, 123, '001', 2, 'Alumno Dos', 6),
- (4, '2025-2026', '1', 3, 124, '002', 3, 'Alumno Tres', 9);");
+INSERT INTO dbo.alumnos_examen VALUES (4, '2025-2026', '1', 3, 123, '001', 1, 'Alumno Uno', 8, NULL, false), (4, '2025-2026', '1', 3, 123, '001', 2, 'Alumno Dos', 6, NULL, false),
+ (4, '2025-2026', '1', 3, 124, '002', 3, 'Alumno Tres', 9, NULL, false),
+ (3, '2025-2026', '1', 3, 123, '003', 4, 'Alumno Cuatro', 9, NULL, true), (3, '2025-2026', '1', 3, 123, '003', 5, 'Alumno Cinco', 7, NULL, false);");
         }
     }
 
@@ -201,6 +203,39 @@ INSERT INTO dbo.alumnos_examen VALUES (4, '2025-2026', '1', 3, 123, '001', 1, 'A
                 ((Button)dialogo.Controls[boton]).PerformClick();
                 if (dialogo.Visible) dialogo.Close();
             }));
+        }
+
+        /// <summary>
+        /// Runs the operation with Todos and returns the document of the Imprimir dialog it opens,
+        /// with the pages of its preview counted; null when no dialog opens.
+        /// </summary>
+        public ComunesCalif.Documento Imprime(String operacion, out int paginas, params int[] filas)
+        {
+            ComunesCalif.Documento documento = null;
+            int contadas = 0;
+            AlAbrir = f =>
+            {
+                documento = ((ComunesCalif.FormImpresion)f).Documento;
+                PreviewPrintController vista = new PreviewPrintController();
+                documento.PrintController = vista;
+                documento.Print();
+                contadas = vista.GetPreviewPageInfo().Length;
+                f.Close();
+            };
+            if (filas.Length > 0) Opera(operacion, filas); else Todos(operacion);
+            paginas = contadas;
+            return documento;
+        }
+
+        /// <summary>A section of a document as lines: title, header lines, rows and closing lines.</summary>
+        public static String[] Texto(ComunesCalif.Documento.Seccion s)
+        {
+            List<String> lineas = new List<String> { s.Titulo };
+            lineas.AddRange(s.Encabezado);
+            lineas.Add(String.Join("|", s.Columnas));
+            foreach (String[] fila in s.Filas) lineas.Add(String.Join("|", fila));
+            lineas.AddRange(s.Pie);
+            return lineas.ToArray();
         }
 
         public DataGridView Grid { get { return Control<DataGridView>("dataGridViewGrupos"); } }

@@ -2,17 +2,6 @@ namespace ImprimirOrdenPagoProfesor_ExamenesAlumnos
 {
     partial class FormImprimirOrdenPagoProfesor_ExamenesAlumnos
     {
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #region Windows Form Designer generated code
 
         private void InitializeComponent()
@@ -21,11 +10,7 @@ namespace ImprimirOrdenPagoProfesor_ExamenesAlumnos
             // 
             // FormImprimirOrdenPagoProfesor_ExamenesAlumnos
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(800, 600);
             this.Name = "FormImprimirOrdenPagoProfesor_ExamenesAlumnos";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Orden de pago a profesor";
             this.ResumeLayout(false);
 

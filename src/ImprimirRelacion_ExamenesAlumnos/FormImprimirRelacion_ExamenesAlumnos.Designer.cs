@@ -2,17 +2,6 @@ namespace ImprimirRelacion_ExamenesAlumnos
 {
     partial class FormImprimirRelacion_ExamenesAlumnos
     {
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #region Windows Form Designer generated code
 
         private void InitializeComponent()
@@ -21,11 +10,7 @@ namespace ImprimirRelacion_ExamenesAlumnos
             // 
             // FormImprimirRelacion_ExamenesAlumnos
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(800, 600);
             this.Name = "FormImprimirRelacion_ExamenesAlumnos";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Relación para revisar";
             this.ResumeLayout(false);
 
