@@ -47,7 +47,7 @@ namespace ComunesCalif
         /// <summary>The group with its subject and teacher; no row when it doesn't exist.</summary>
         public static DataTable Grupo(String cadena_conexion, int clave_tipo_examen, String clave_ciclo_escolar, String periodo, int mes, String clave_materia, String clave_grupo)
         {
-            return Consulta(cadena_conexion, "SELECT m.clave_habitat, g.clave_grupo, m.nombre_materia, p.nombre_profesor, g.rpe_profesor, g.fecha_examen, g.clave_salon "
+            return Consulta(cadena_conexion, "SELECT m.clave_habitat, g.clave_grupo, m.nombre_materia, p.nombre_profesor, g.rpe_profesor, g.fecha_examen, g.clave_salon, g.orden_pago "
                 + " FROM dbo.grupos_examen g INNER JOIN dbo.materias m ON m.clave_materia = g.clave_materia "
                 + " INNER JOIN dbo.profesores p ON p.rpe_profesor = g.rpe_profesor " + FILTRO_GRUPO,
                 parametrosGrupo(clave_tipo_examen, clave_ciclo_escolar, periodo, mes, clave_materia, clave_grupo));

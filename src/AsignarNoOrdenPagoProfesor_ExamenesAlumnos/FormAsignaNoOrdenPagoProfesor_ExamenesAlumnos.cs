@@ -1,13 +1,73 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
+using ComunesCalif;
 
 namespace AsignarNoOrdenPagoProfesor_ExamenesAlumnos
 {
+    /// <summary>
+    /// Gives the listed groups their payment-order numbers: one per teacher, from the first number
+    /// given, in the order the teachers are listed.
+    /// </summary>
     public partial class FormAsignaNoOrdenPagoProfesor_ExamenesAlumnos : Form
     {
+        String CADENA_CONEXION, CLAVE_CICLO_ESCOLAR, PERIODO;
+        int CLAVE_TIPO_EXAMEN, MES;
+
+        /// <summary>
+        /// lista_grupos holds one record per group separated by a space, each
+        /// clave_materia-clave_grupo-rpe_profesor.
+        /// </summary>
         public FormAsignaNoOrdenPagoProfesor_ExamenesAlumnos(String cadena_conexion, int clave_tipo_examen, String clave_ciclo_escolar, String periodo, int mes, String lista_grupos)
         {
             InitializeComponent();
+            CADENA_CONEXION = cadena_conexion;
+            CLAVE_TIPO_EXAMEN = clave_tipo_examen;
+            CLAVE_CICLO_ESCOLAR = clave_ciclo_escolar;
+            PERIODO = periodo;
+            MES = mes;
+
+            foreach (String registro in lista_grupos.Split(' '))
+            {
+                String[] parte = registro.Split('-');
+                DataTable grupo = Datos.Grupo(cadena_conexion, clave_tipo_examen, clave_ciclo_escolar, periodo, mes, parte[0], parte[1]);
+                if (grupo.Rows.Count > 0)
+                    dataGridViewGrupos.Rows.Add(parte[0], parte[1], grupo.Rows[0]["clave_habitat"].ToString() + "-" + parte[1], grupo.Rows[0]["nombre_materia"].ToString().Trim(),
+                        parte[2], grupo.Rows[0]["nombre_profesor"].ToString().Trim(), grupo.Rows[0]["orden_pago"].ToString());
+            }
+        }
+
+        private void buttonGuardar_Click(object sender, EventArgs e)
+        {
+            int numero;
+            if (!Int32.TryParse(textBoxPrimerNumero.Text.Trim(), out numero))
+            {
+                MessageBox.Show("El primer número de Orden de Pago debe ser un número entero.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            Dictionary<String, int> por_profesor = new Dictionary<String, int>();
+            foreach (DataGridViewRow row in dataGridViewGrupos.Rows)
+            {
+                String rpe = row.Cells["rpe_profesor"].Value.ToString();
+                if (!por_profesor.ContainsKey(rpe)) por_profesor.Add(rpe, numero + por_profesor.Count);
+                row.Cells["No_Orden_Pago"].Value = por_profesor[rpe].ToString();
+
+                Datos.Consulta(CADENA_CONEXION, "UPDATE dbo.grupos_examen SET orden_pago = @orden_pago WHERE clave_tipo_examen = @clave_tipo_examen "
+                    + " AND clave_ciclo_escolar = @clave_ciclo_escolar AND periodo = @periodo AND mes = @mes AND clave_materia = @clave_materia AND clave_grupo = @clave_grupo",
+                    new SqlParameter("@orden_pago", por_profesor[rpe]), new SqlParameter("@clave_tipo_examen", CLAVE_TIPO_EXAMEN),
+                    new SqlParameter("@clave_ciclo_escolar", CLAVE_CICLO_ESCOLAR), new SqlParameter("@periodo", PERIODO), new SqlParameter("@mes", MES),
+                    new SqlParameter("@clave_materia", row.Cells["clave_materia"].Value.ToString()), new SqlParameter("@clave_grupo", row.Cells["clave_grupo"].Value.ToString()));
+            }
+            MessageBox.Show("Se han asignado los números de Orden de Pago.", "Atención", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            Close();
+        }
+
+        private void buttonCerrar_Click(object sender, EventArgs e)
+        {
+            Close();
         }
     }
 }
