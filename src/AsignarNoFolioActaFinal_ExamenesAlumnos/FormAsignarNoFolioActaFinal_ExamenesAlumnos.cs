@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
@@ -28,14 +29,9 @@ namespace AsignarNoFolioActaFinal_ExamenesAlumnos
             PERIODO = periodo;
             MES = mes;
 
-            foreach (String registro in lista_grupos.Split(' '))
-            {
-                String[] parte = registro.Split('-');
-                DataTable grupo = Datos.Grupo(cadena_conexion, clave_tipo_examen, clave_ciclo_escolar, periodo, mes, parte[0], parte[1]);
-                if (grupo.Rows.Count > 0)
-                    dataGridViewGrupos.Rows.Add(parte[0], parte[1], grupo.Rows[0]["clave_habitat"].ToString() + "-" + parte[1], grupo.Rows[0]["nombre_materia"].ToString().Trim(),
-                        grupo.Rows[0]["nombre_profesor"].ToString().Trim(), "", "");
-            }
+            foreach (KeyValuePair<String[], DataRow> g in Datos.GruposListados(cadena_conexion, clave_tipo_examen, clave_ciclo_escolar, periodo, mes, lista_grupos))
+                dataGridViewGrupos.Rows.Add(g.Key[0], g.Key[1], g.Value["clave_habitat"].ToString() + "-" + g.Key[1], g.Value["nombre_materia"].ToString().Trim(),
+                    g.Value["nombre_profesor"].ToString().Trim(), "", "");
         }
 
         private void buttonGuardar_Click(object sender, EventArgs e)
@@ -51,12 +47,9 @@ namespace AsignarNoFolioActaFinal_ExamenesAlumnos
             {
                 row.Cells["No_Folio"].Value = folio.ToString();
                 row.Cells["Fecha_Acta"].Value = dateTimePickerFecha.Value.ToShortDateString();
-                Datos.Consulta(CADENA_CONEXION, "UPDATE dbo.grupos_examen SET numero_acta = @numero_acta, fecha_acta = @fecha_acta WHERE clave_tipo_examen = @clave_tipo_examen "
-                    + " AND clave_ciclo_escolar = @clave_ciclo_escolar AND periodo = @periodo AND mes = @mes AND clave_materia = @clave_materia AND clave_grupo = @clave_grupo",
-                    new SqlParameter("@numero_acta", folio++), new SqlParameter("@fecha_acta", dateTimePickerFecha.Value.Date),
-                    new SqlParameter("@clave_tipo_examen", CLAVE_TIPO_EXAMEN), new SqlParameter("@clave_ciclo_escolar", CLAVE_CICLO_ESCOLAR),
-                    new SqlParameter("@periodo", PERIODO), new SqlParameter("@mes", MES),
-                    new SqlParameter("@clave_materia", row.Cells["clave_materia"].Value.ToString()), new SqlParameter("@clave_grupo", row.Cells["clave_grupo"].Value.ToString()));
+                Datos.ActualizaGrupo(CADENA_CONEXION, "numero_acta = @numero_acta, fecha_acta = @fecha_acta", CLAVE_TIPO_EXAMEN, CLAVE_CICLO_ESCOLAR, PERIODO, MES,
+                    row.Cells["clave_materia"].Value.ToString(), row.Cells["clave_grupo"].Value.ToString(),
+                    new SqlParameter("@numero_acta", folio++), new SqlParameter("@fecha_acta", dateTimePickerFecha.Value.Date));
             }
             MessageBox.Show("Se han asignado los números de folio.", "Atención", MessageBoxButtons.OK, MessageBoxIcon.Information);
             Close();

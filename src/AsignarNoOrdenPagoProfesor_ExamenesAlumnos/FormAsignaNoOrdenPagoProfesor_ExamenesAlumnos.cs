@@ -29,14 +29,9 @@ namespace AsignarNoOrdenPagoProfesor_ExamenesAlumnos
             PERIODO = periodo;
             MES = mes;
 
-            foreach (String registro in lista_grupos.Split(' '))
-            {
-                String[] parte = registro.Split('-');
-                DataTable grupo = Datos.Grupo(cadena_conexion, clave_tipo_examen, clave_ciclo_escolar, periodo, mes, parte[0], parte[1]);
-                if (grupo.Rows.Count > 0)
-                    dataGridViewGrupos.Rows.Add(parte[0], parte[1], grupo.Rows[0]["clave_habitat"].ToString() + "-" + parte[1], grupo.Rows[0]["nombre_materia"].ToString().Trim(),
-                        parte[2], grupo.Rows[0]["nombre_profesor"].ToString().Trim(), grupo.Rows[0]["orden_pago"].ToString());
-            }
+            foreach (KeyValuePair<String[], DataRow> g in Datos.GruposListados(cadena_conexion, clave_tipo_examen, clave_ciclo_escolar, periodo, mes, lista_grupos))
+                dataGridViewGrupos.Rows.Add(g.Key[0], g.Key[1], g.Value["clave_habitat"].ToString() + "-" + g.Key[1], g.Value["nombre_materia"].ToString().Trim(),
+                    g.Key[2], g.Value["nombre_profesor"].ToString().Trim(), g.Value["orden_pago"].ToString());
         }
 
         private void buttonGuardar_Click(object sender, EventArgs e)
@@ -55,11 +50,8 @@ namespace AsignarNoOrdenPagoProfesor_ExamenesAlumnos
                 if (!por_profesor.ContainsKey(rpe)) por_profesor.Add(rpe, numero + por_profesor.Count);
                 row.Cells["No_Orden_Pago"].Value = por_profesor[rpe].ToString();
 
-                Datos.Consulta(CADENA_CONEXION, "UPDATE dbo.grupos_examen SET orden_pago = @orden_pago WHERE clave_tipo_examen = @clave_tipo_examen "
-                    + " AND clave_ciclo_escolar = @clave_ciclo_escolar AND periodo = @periodo AND mes = @mes AND clave_materia = @clave_materia AND clave_grupo = @clave_grupo",
-                    new SqlParameter("@orden_pago", por_profesor[rpe]), new SqlParameter("@clave_tipo_examen", CLAVE_TIPO_EXAMEN),
-                    new SqlParameter("@clave_ciclo_escolar", CLAVE_CICLO_ESCOLAR), new SqlParameter("@periodo", PERIODO), new SqlParameter("@mes", MES),
-                    new SqlParameter("@clave_materia", row.Cells["clave_materia"].Value.ToString()), new SqlParameter("@clave_grupo", row.Cells["clave_grupo"].Value.ToString()));
+                Datos.ActualizaGrupo(CADENA_CONEXION, "orden_pago = @orden_pago", CLAVE_TIPO_EXAMEN, CLAVE_CICLO_ESCOLAR, PERIODO, MES,
+                    row.Cells["clave_materia"].Value.ToString(), row.Cells["clave_grupo"].Value.ToString(), new SqlParameter("@orden_pago", por_profesor[rpe]));
             }
             MessageBox.Show("Se han asignado los números de Orden de Pago.", "Atención", MessageBoxButtons.OK, MessageBoxIcon.Information);
             Close();

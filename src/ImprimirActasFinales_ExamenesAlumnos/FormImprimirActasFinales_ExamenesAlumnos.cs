@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using ComunesCalif;
@@ -26,23 +27,21 @@ namespace ImprimirActasFinales_ExamenesAlumnos
             String examen = Datos.DescripcionExamen(cadena_conexion, clave_tipo_examen, clave_ciclo_escolar, periodo, mes);
 
             Documento = new Documento();
-            foreach (String registro in lista_grupos.Split(' '))
+            foreach (KeyValuePair<String[], DataRow> g in Datos.GruposListados(cadena_conexion, clave_tipo_examen, clave_ciclo_escolar, periodo, mes, lista_grupos))
             {
-                String[] parte = registro.Split('-');
-                DataTable grupo = Datos.Grupo(cadena_conexion, clave_tipo_examen, clave_ciclo_escolar, periodo, mes, parte[0], parte[1]);
-                if (grupo.Rows.Count == 0) continue;
-
+                String[] parte = g.Key;
+                DataRow grupo = g.Value;
                 Documento.Seccion s = Documento.Agrega("ACTA FINAL DE CALIFICACIONES", new String[] { "No.", "Clave", "Alumno", "Calificación" }
                     , nombre_dependencia
                     , examen
-                    , "Materia: " + grupo.Rows[0]["clave_habitat"].ToString() + " " + grupo.Rows[0]["nombre_materia"].ToString().Trim() + "    Grupo: " + parte[1]
-                    , "Profesor: " + grupo.Rows[0]["nombre_profesor"].ToString().Trim()
+                    , "Materia: " + grupo["clave_habitat"].ToString() + " " + grupo["nombre_materia"].ToString().Trim() + "    Grupo: " + parte[1]
+                    , "Profesor: " + grupo["nombre_profesor"].ToString().Trim()
                     , "Folio: " + parte[5] + "    Fecha: " + parte[4]);
 
                 foreach (DataRow alumno in Datos.Alumnos(cadena_conexion, clave_tipo_examen, clave_ciclo_escolar, periodo, mes, parte[0], parte[1]).Rows)
                     s.Filas.Add(new String[] { (s.Filas.Count + 1).ToString(), alumno["clave_alumno"].ToString(), alumno["nombre_alumno"].ToString().Trim(), alumno["calificacion"].ToString() });
                 s.Pie.Add("______________________________________");
-                s.Pie.Add("Firma del profesor: " + grupo.Rows[0]["nombre_profesor"].ToString().Trim());
+                s.Pie.Add("Firma del profesor: " + grupo["nombre_profesor"].ToString().Trim());
             }
         }
     }

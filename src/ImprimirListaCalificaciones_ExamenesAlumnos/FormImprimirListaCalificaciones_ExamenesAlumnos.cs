@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using ComunesCalif;
 
@@ -20,16 +21,13 @@ namespace ImprimirListaCalificaciones_ExamenesAlumnos
 
             Documento = new Documento();
             String examen = Datos.DescripcionExamen(cadena_conexion, clave_tipo_examen, clave_ciclo_escolar, periodo, mes);
-            foreach (String registro in lista_grupos.Split(' '))
+            foreach (KeyValuePair<String[], DataRow> g in Datos.GruposListados(cadena_conexion, clave_tipo_examen, clave_ciclo_escolar, periodo, mes, lista_grupos))
             {
-                String[] parte = registro.Split('-');
-                DataTable grupo = Datos.Grupo(cadena_conexion, clave_tipo_examen, clave_ciclo_escolar, periodo, mes, parte[0], parte[1]);
-                if (grupo.Rows.Count == 0) continue;
-
+                String[] parte = g.Key;
                 Documento.Seccion s = Documento.Agrega("LISTA DE CALIFICACIONES", new String[] { "No.", "Clave", "Alumno", "Calificación" }
                     , examen
-                    , "Materia: " + grupo.Rows[0]["clave_habitat"].ToString() + " " + grupo.Rows[0]["nombre_materia"].ToString().Trim() + "    Grupo: " + grupo.Rows[0]["clave_grupo"].ToString()
-                    , "Profesor: " + grupo.Rows[0]["nombre_profesor"].ToString().Trim());
+                    , "Materia: " + g.Value["clave_habitat"].ToString() + " " + g.Value["nombre_materia"].ToString().Trim() + "    Grupo: " + parte[1]
+                    , "Profesor: " + g.Value["nombre_profesor"].ToString().Trim());
 
                 foreach (DataRow alumno in Datos.Alumnos(cadena_conexion, clave_tipo_examen, clave_ciclo_escolar, periodo, mes, parte[0], parte[1]).Rows)
                     if (clave_tipo_examen != 3 || (Boolean)alumno["pagado"])

@@ -58,17 +58,20 @@ namespace ProgramacionExamenesRegularizacion
                 foreach (DataGridViewRow row in dataGridViewExamenes.Rows)
                 {
                     if (row.IsNewRow) continue;
-                    String txt = Convert.ToString(row.Cells["existente"].Value) == "1"
-                        ? "UPDATE dbo.grupos_examen SET fecha_examen = @fecha_examen, clave_salon = @clave_salon WHERE clave_tipo_examen = @clave_tipo_examen "
-                            + " AND clave_ciclo_escolar = @clave_ciclo_escolar AND periodo = @periodo AND mes = @mes AND clave_materia = @clave_materia AND clave_grupo = @clave_grupo"
-                        : "INSERT INTO dbo.grupos_examen (clave_tipo_examen, clave_ciclo_escolar, periodo, mes, clave_materia, clave_grupo, rpe_profesor, clave_carrera, fecha_examen, clave_salon) "
-                            + " VALUES (@clave_tipo_examen, @clave_ciclo_escolar, @periodo, @mes, @clave_materia, @clave_grupo, @rpe_profesor, @clave_carrera, @fecha_examen, @clave_salon)";
-                    Datos.Consulta(CADENA_CONEXION, txt,
-                        new SqlParameter("@clave_tipo_examen", CLAVE_TIPO_EXAMEN), new SqlParameter("@clave_ciclo_escolar", CLAVE_CICLO_ESCOLAR),
-                        new SqlParameter("@periodo", PERIODO), new SqlParameter("@mes", MES),
-                        new SqlParameter("@clave_materia", row.Cells["clave_materia"].Value.ToString().Trim()), new SqlParameter("@clave_grupo", row.Cells["clave_grupo"].Value.ToString().Trim()),
-                        new SqlParameter("@rpe_profesor", row.Cells["rpe_profesor"].Value.ToString().Trim()), new SqlParameter("@clave_carrera", row.Cells["clave_carrera"].Value.ToString().Trim()),
-                        new SqlParameter("@fecha_examen", DateTime.Parse(row.Cells["fecha_examen"].Value.ToString())), new SqlParameter("@clave_salon", row.Cells["clave_salon"].Value.ToString().Trim()));
+                    String clave_materia = row.Cells["clave_materia"].Value.ToString().Trim(), clave_grupo = row.Cells["clave_grupo"].Value.ToString().Trim();
+                    SqlParameter fecha = new SqlParameter("@fecha_examen", DateTime.Parse(row.Cells["fecha_examen"].Value.ToString()));
+                    SqlParameter salon = new SqlParameter("@clave_salon", row.Cells["clave_salon"].Value.ToString().Trim());
+                    if (Convert.ToString(row.Cells["existente"].Value) == "1")
+                        Datos.ActualizaGrupo(CADENA_CONEXION, "fecha_examen = @fecha_examen, clave_salon = @clave_salon", CLAVE_TIPO_EXAMEN, CLAVE_CICLO_ESCOLAR, PERIODO, MES,
+                            clave_materia, clave_grupo, fecha, salon);
+                    else
+                        Datos.Consulta(CADENA_CONEXION, "INSERT INTO dbo.grupos_examen (clave_tipo_examen, clave_ciclo_escolar, periodo, mes, clave_materia, clave_grupo, rpe_profesor, clave_carrera, fecha_examen, clave_salon) "
+                            + " VALUES (@clave_tipo_examen, @clave_ciclo_escolar, @periodo, @mes, @clave_materia, @clave_grupo, @rpe_profesor, @clave_carrera, @fecha_examen, @clave_salon)",
+                            new SqlParameter("@clave_tipo_examen", CLAVE_TIPO_EXAMEN), new SqlParameter("@clave_ciclo_escolar", CLAVE_CICLO_ESCOLAR),
+                            new SqlParameter("@periodo", PERIODO), new SqlParameter("@mes", MES),
+                            new SqlParameter("@clave_materia", clave_materia), new SqlParameter("@clave_grupo", clave_grupo),
+                            new SqlParameter("@rpe_profesor", row.Cells["rpe_profesor"].Value.ToString().Trim()), new SqlParameter("@clave_carrera", row.Cells["clave_carrera"].Value.ToString().Trim()),
+                            fecha, salon);
                     row.Cells["existente"].Value = "1";
                 }
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -20,14 +21,11 @@ namespace RevisaCalificaciones_ExamenesAlumnos
         {
             InitializeComponent();
 
-            foreach (String registro in lista_grupos.Split(' '))
+            foreach (KeyValuePair<String[], DataRow> g in Datos.GruposListados(cadena_conexion, clave_tipo_examen, clave_ciclo_escolar, periodo, mes, lista_grupos))
             {
-                String[] parte = registro.Split('-');
-                DataTable grupo = Datos.Grupo(cadena_conexion, clave_tipo_examen, clave_ciclo_escolar, periodo, mes, parte[0], parte[1]);
-                if (grupo.Rows.Count == 0) continue;
-
-                int fila = dataGridViewAlumnos.Rows.Add(grupo.Rows[0]["clave_habitat"].ToString() + "-" + grupo.Rows[0]["clave_grupo"].ToString(),
-                    grupo.Rows[0]["nombre_materia"].ToString().Trim(), grupo.Rows[0]["nombre_profesor"].ToString().Trim());
+                String[] parte = g.Key;
+                int fila = dataGridViewAlumnos.Rows.Add(g.Value["clave_habitat"].ToString() + "-" + g.Value["clave_grupo"].ToString(),
+                    g.Value["nombre_materia"].ToString().Trim(), g.Value["nombre_profesor"].ToString().Trim());
                 dataGridViewAlumnos.Rows[fila].DefaultCellStyle.BackColor = Color.LightSteelBlue;
                 dataGridViewAlumnos.Rows[fila].DefaultCellStyle.Font = new Font(dataGridViewAlumnos.Font, FontStyle.Bold);
 
