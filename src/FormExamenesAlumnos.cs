@@ -895,10 +895,11 @@ namespace ExamenesAlumnos
                     {
                         try
                         {
-                            // The MemoryStream is left open because GDI+ needs the source stream
-                            // to stay alive for as long as the Bitmap is used.
+                            // The page shown is a copy of the decoded Bitmap: Mono's PictureBox
+                            // paints nothing of a Bitmap decoded from a JPEG stream (24 bpp), but
+                            // paints its 32 bpp copy, which holds its own pixels.
                             MemoryStream ms = new MemoryStream((byte[])DOCUMENTOS_POR_GRUPO.Rows[indice]["documento_probatorio"]);
-                            pictureBoxDocumento.Image = new Bitmap(ms);
+                            pictureBoxDocumento.Image = new Bitmap(new Bitmap(ms));
                             panelPictureDocumento.Visible = true;
                             axAcroPDFDocumento.Visible = false;
                         }
