@@ -46,9 +46,10 @@ namespace ComunesCalif
         {
             base.OnPrintPage(e);
             Graphics g = e.Graphics;
-            // Mono's printer graphics (not the preview's) put text at 4/3 of the point it is given,
-            // while lines go where they are told.
-            escala = PrintController.IsPreview ? 1 : 0.75f;
+            // Mono draws a text (its place and its size) in units that are the page's hundredths of
+            // an inch on the preview but points on the printer, while lines are in hundredths on
+            // both: escala keeps a printed text where and as large as the preview shows it.
+            escala = PrintController.IsPreview ? 1 : 0.72f;
             Rectangle m = e.MarginBounds;
             // Heights at 100 dpi are in the page's units (hundredths of an inch), whatever the device.
             float y = m.Top, alto = letra.GetHeight(100) + 2;
@@ -105,7 +106,8 @@ namespace ComunesCalif
 
         void Escribe(Graphics g, String texto, Font f, float x, float y)
         {
-            g.DrawString(texto, f, Brushes.Black, x * escala, y * escala);
+            using (Font letra_impresa = new Font(f.FontFamily, f.Size * escala, f.Style))
+                g.DrawString(texto, letra_impresa, Brushes.Black, x * escala, y * escala);
         }
     }
 }

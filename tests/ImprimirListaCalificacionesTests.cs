@@ -1,6 +1,10 @@
 using System;
+using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -66,7 +70,10 @@ namespace Tests
             });
         }
 
-        /// <summary>The PDF printer writes to ~/PDF of the account, or to its ANONYMOUS folder.</summary>
+        /// <summary>
+        /// The PDF printer writes to ~/PDF of the account, or to its ANONYMOUS folder. As on the
+        /// preview, the rule under the column names lies below them, descenders included.
+        /// </summary>
         [Fact]
         public void ElBotonImprimeEnLaImpresoraPdf()
         {
@@ -84,6 +91,31 @@ namespace Tests
             });
             for (int x = 0; x < 300 && pdfs() == antes; x++) Thread.Sleep(100);
             Assert.Equal(antes + 1, pdfs());
+
+            String pdf = carpetas.Where(Directory.Exists).SelectMany(c => Directory.GetFiles(c, "*.pdf")).OrderBy(File.GetLastWriteTimeUtc).Last();
+            String palabras = Encoding.UTF8.GetString(Salida("pdftotext", "-bbox -l 1 \"" + pdf + "\" -"));
+            float bajo_nombres = float.Parse(Regex.Match(palabras, "yMax=\"([0-9.]+)\">Alumno<").Groups[1].Value, CultureInfo.InvariantCulture);
+            // Page 1 in gray at 72 dpi, a pixel a point: the rule is the first row that is dark on
+            // more than half the page's width.
+            byte[] pgm = Salida("pdftoppm", "-r 72 -gray -l 1 \"" + pdf + "\"");
+            int inicio = 0;
+            for (int n = 0; n < 3; inicio++) if (pgm[inicio] == '\n') n++;
+            String[] medidas = Encoding.ASCII.GetString(pgm, 0, inicio).Split(new[] { ' ', '\n' });
+            int ancho = int.Parse(medidas[1]), alto = int.Parse(medidas[2]);
+            int regla = Enumerable.Range(0, alto).First(y => Enumerable.Range(0, ancho).Count(x => pgm[inicio + y * ancho + x] < 128) > ancho / 2);
+            Assert.True(bajo_nombres <= regla, "nombres hasta " + bajo_nombres + " pt, regla en " + regla + " pt");
+        }
+
+        static byte[] Salida(String programa, String argumentos)
+        {
+            ProcessStartInfo inicio = new ProcessStartInfo(programa, argumentos) { UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process proceso = Process.Start(inicio))
+            using (MemoryStream salida = new MemoryStream())
+            {
+                proceso.StandardOutput.BaseStream.CopyTo(salida);
+                proceso.WaitForExit();
+                return salida.ToArray();
+            }
         }
     }
 }
