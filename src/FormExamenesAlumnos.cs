@@ -488,7 +488,8 @@ namespace ExamenesAlumnos
                     pictureBoxAyudaDigital.Visible = false;
                     buttonMarcaGposDocDigital.Visible = false;
                     buttonTodos.Visible = true;
-                    buttonProgramacion.Visible = !buttonMarcaGposDocDigital.Visible;
+                    // timerProgramacion decides again, with the user's group and the exam type.
+                    timerProgramacion.Start();
                 }
 
                 // Index 2 is "Documentos Probatorios" in the full list, so choosing any other
@@ -759,7 +760,7 @@ namespace ExamenesAlumnos
 
                 if (textBoxDocNdeM.Text == "0 de 0")
                 {
-                    row.DefaultCellStyle.BackColor = (row.Index % 2 == 0) ? Color.White : Color.WhiteSmoke;
+                    row.DefaultCellStyle.BackColor = (row.Index % 2 == 0) ? Color.White : Color.Gainsboro;
                     row.DefaultCellStyle.SelectionBackColor = Color.LightSteelBlue;
                 }
                 else
@@ -1103,6 +1104,7 @@ namespace ExamenesAlumnos
                     , txt_lista_grupos
                     );
                 f.ShowDialog();
+                f.Dispose();
             }
             else
             {
@@ -1132,6 +1134,7 @@ namespace ExamenesAlumnos
                     , txt_lista_grupos
                     );
                 f.ShowDialog();
+                f.Dispose();
             }
             else
             {
@@ -1170,6 +1173,7 @@ namespace ExamenesAlumnos
                     , txt_lista_grupos
                     );
                 f.ShowDialog();
+                f.Dispose();
             }
             else
             {
@@ -1199,6 +1203,7 @@ namespace ExamenesAlumnos
                     , txt_lista_grupos
                     );
                 f.ShowDialog();
+                f.Dispose();
                 // Reloads so the newly assigned numbers show in the grid.
                 llenaListaGrupos();
             }
@@ -1230,6 +1235,7 @@ namespace ExamenesAlumnos
                     , txt_lista_grupos
                     );
                 f.ShowDialog();
+                f.Dispose();
                 llenaListaGrupos();
             }
             else
@@ -1251,6 +1257,7 @@ namespace ExamenesAlumnos
                     , Convert.ToInt32(textBoxMes.Text.ToString().Split('~')[1])
                     );
                 f.ShowDialog();
+                f.Dispose();
             }
             else
             {
@@ -1282,6 +1289,7 @@ namespace ExamenesAlumnos
                     , DateTime.Now.Ticks
                     );
                 f.ShowDialog();
+                f.Dispose();
             }
             else
             {

@@ -32,6 +32,9 @@ namespace Tests
                     {
                         p.Elige("comboBoxTipoExamen", 1);
                         Assert.Equal(grupo == "SUPERVISORESESCOLARVISUAL", p.Control<Button>("buttonProgramacion").Visible);
+                        // Choosing another operation leaves the button as the user's group has it.
+                        p.Elige("comboBoxOperacion", 1);
+                        Assert.Equal(grupo == "SUPERVISORESESCOLARVISUAL", p.Control<Button>("buttonProgramacion").Visible);
                     }
             });
         }
