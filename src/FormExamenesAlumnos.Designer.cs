@@ -123,7 +123,7 @@ namespace ExamenesAlumnos
             this.buttonRegresar = new System.Windows.Forms.Button();
             this.pictureBoxEspera = new System.Windows.Forms.PictureBox();
             this.toolTipDocGpoDesc = new System.Windows.Forms.ToolTip(this.components);
-            this.openFileDialogBuscaDocumentoProobatorio = new System.Windows.Forms.OpenFileDialog();
+            this.openFileDialogBuscaDocumentoProbatorio = new System.Windows.Forms.OpenFileDialog();
             this.fileSystemWatcher1 = new System.IO.FileSystemWatcher();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewGrupos)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxAyudaDigital)).BeginInit();
@@ -915,9 +915,9 @@ namespace ExamenesAlumnos
             this.pictureBoxEspera.TabStop = false;
             this.pictureBoxEspera.Visible = false;
             // 
-            // openFileDialogBuscaDocumentoProobatorio
+            // openFileDialogBuscaDocumentoProbatorio
             // 
-            this.openFileDialogBuscaDocumentoProobatorio.Filter = "Documentos PDF|*.pdf|Imágenes JPEG|*.jpg;*.jpeg";
+            this.openFileDialogBuscaDocumentoProbatorio.Filter = "Documentos PDF|*.pdf|Imágenes JPEG|*.jpg;*.jpeg";
             // 
             // fileSystemWatcher1
             // 
@@ -1063,7 +1063,7 @@ namespace ExamenesAlumnos
         private System.Windows.Forms.Button buttonRegresar;
         private System.Windows.Forms.PictureBox pictureBoxEspera;
         private System.Windows.Forms.ToolTip toolTipDocGpoDesc;
-        private System.Windows.Forms.OpenFileDialog openFileDialogBuscaDocumentoProobatorio;
+        private System.Windows.Forms.OpenFileDialog openFileDialogBuscaDocumentoProbatorio;
         private System.IO.FileSystemWatcher fileSystemWatcher1;
     }
 }

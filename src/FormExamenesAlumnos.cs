@@ -555,7 +555,7 @@ namespace ExamenesAlumnos
             }
             else if (textBoxOperacion.Text.ToString() == "Imprimir Lista de Calificaciones")
             {
-                DialogResult yes = DialogResult.Yes;
+                DialogResult respuesta = DialogResult.Yes;
                 String tipo_examen = "";
                 try { tipo_examen = textBoxTipoExamen.Text.ToString().Split('~')[1]; }
                 catch { tipo_examen = ""; }
@@ -563,9 +563,9 @@ namespace ExamenesAlumnos
                 {
                     // For type 3 over all groups, asks before continuing; "Seleccionados" skips
                     // the question.
-                    if (!SOLO_SELECCIONADOS && tipo_examen == "3") yes = MessageBox.Show("En estas listas sólo aparecerán los alumnos que pagaron el examen.\r\n\r\nSi quieres las listas con todos los alumnos en Título, tienes que hacerlo desde: \"Listas de Asistencia, Calificaciones y Actas Finales\".\r\n\r\n¿Deseas continuar?",
+                    if (!SOLO_SELECCIONADOS && tipo_examen == "3") respuesta = MessageBox.Show("En estas listas sólo aparecerán los alumnos que pagaron el examen.\r\n\r\nSi quieres las listas con todos los alumnos en Título, tienes que hacerlo desde: \"Listas de Asistencia, Calificaciones y Actas Finales\".\r\n\r\n¿Deseas continuar?",
                     "Atención", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
-                    if (yes == DialogResult.Yes) op_imprimirListaDeCalificaciones();
+                    if (respuesta == DialogResult.Yes) op_imprimirListaDeCalificaciones();
                 }
                 else
                 {
@@ -574,7 +574,7 @@ namespace ExamenesAlumnos
             }
             else if (textBoxOperacion.Text.ToString() == "Documentos Probatorios")
             {
-                op_DocumentosProbaterios();
+                op_DocumentosProbatorios();
             }
             else if (textBoxOperacion.Text.ToString() == "Imprimir Orden de Pago a Profesor")
             {
@@ -663,7 +663,7 @@ namespace ExamenesAlumnos
             }
         }
 
-        private void op_DocumentosProbaterios()
+        private void op_DocumentosProbatorios()
         {
             if (textBoxTipoExamen.Text.Trim() != "")
             {
@@ -813,7 +813,7 @@ namespace ExamenesAlumnos
             + " ORDER BY "
             + " numero_pagina ";
 
-            consultaDatosDocumetos(ref DOCUMENTOS_POR_GRUPO, txt_consulta,
+            consultaDatosDocumentos(ref DOCUMENTOS_POR_GRUPO, txt_consulta,
                 parametrosDocumento(c_mater, c_grupo, t_exame, arreglo[1], arreglo[2], textBoxMes.Text.ToString().Split('~')[1]));
 
             if (DOCUMENTOS_POR_GRUPO.Rows.Count > 0)
@@ -875,12 +875,12 @@ namespace ExamenesAlumnos
                             // FileMode.Create overwrites the previous page each time.
                             String path_archivo = fileSystemWatcher1.Path + @"\TMP_JALVIVIO.pdf";
 
-                            byte[] Test_Byte = (byte[])DOCUMENTOS_POR_GRUPO.Rows[indice]["documento_probatorio"];
+                            byte[] documento = (byte[])DOCUMENTOS_POR_GRUPO.Rows[indice]["documento_probatorio"];
                             using (FileStream fs = new FileStream(path_archivo, FileMode.Create, FileAccess.ReadWrite))
                             {
                                 using (BinaryWriter bw = new BinaryWriter(fs))
                                 {
-                                    bw.Write(Test_Byte);
+                                    bw.Write(documento);
                                     bw.Close();
                                 }
                             }
@@ -943,7 +943,7 @@ namespace ExamenesAlumnos
             if (txt_update != "")
             {
                 DataTable modificado = new DataTable();
-                consultaDatosDocumetos(ref modificado, txt_update,
+                consultaDatosDocumentos(ref modificado, txt_update,
                     parametrosDocumento(clave_materia, clave_grupo, clave_tipo_examen, clave_ciclo_escolar, periodo, mes));
 
                 // The table is reloaded because its numero_pagina values are now stale. Clear is
@@ -962,7 +962,7 @@ namespace ExamenesAlumnos
                 + " ORDER BY "
                 + " numero_pagina ";
 
-                consultaDatosDocumetos(ref DOCUMENTOS_POR_GRUPO, txt_consulta,
+                consultaDatosDocumentos(ref DOCUMENTOS_POR_GRUPO, txt_consulta,
                     parametrosDocumento(clave_materia, clave_grupo, clave_tipo_examen, clave_ciclo_escolar, periodo, mes));
             }
         }
@@ -1680,7 +1680,7 @@ namespace ExamenesAlumnos
         /// whole command text, and statements that return no rows just leave the table empty. Fill
         /// opens and closes the connection itself.
         /// </summary>
-        private void consultaDatosDocumetos(ref DataTable consulta, String txt_consulta, params SqlParameter[] parametros)
+        private void consultaDatosDocumentos(ref DataTable consulta, String txt_consulta, params SqlParameter[] parametros)
         {
             SqlConnectionStringBuilder connection = new SqlConnectionStringBuilder(CADENA_CONEXION);
             connection.InitialCatalog = "Actasescolar";
@@ -1802,7 +1802,7 @@ namespace ExamenesAlumnos
                         + ") AND(numero_pagina = " + numero_pagina.ToString() + ") ";
 
                         DataTable eliminado = new DataTable();
-                        consultaDatosDocumetos(ref eliminado, txt_delete,
+                        consultaDatosDocumentos(ref eliminado, txt_delete,
                             parametrosDocumento(c_mater, c_grupo, t_exame, arreglo[1], arreglo[2], textBoxMes.Text.ToString().Split('~')[1]));
                     }
                     catch
@@ -1850,7 +1850,7 @@ namespace ExamenesAlumnos
             + " numero_pagina";
 
             DataTable dt = new DataTable();
-            consultaDatosDocumetos(ref dt, txt_consulta,
+            consultaDatosDocumentos(ref dt, txt_consulta,
                 parametrosDocumento(clave_materia, clave_grupo, clave_tipo_examen, clave_ciclo_escolar, periodo, mes));
             String txt_actualizar = "";
             for (int x = 0, cont = numero_pagina_eliminada; x < dt.Rows.Count; x++, cont++)
@@ -1870,7 +1870,7 @@ namespace ExamenesAlumnos
             if (txt_actualizar != "")
             {
                 DataTable actualizado = new DataTable();
-                consultaDatosDocumetos(ref actualizado, txt_actualizar,
+                consultaDatosDocumentos(ref actualizado, txt_actualizar,
                     parametrosDocumento(clave_materia, clave_grupo, clave_tipo_examen, clave_ciclo_escolar, periodo, mes));
             }
         }
@@ -1953,11 +1953,11 @@ namespace ExamenesAlumnos
         /// </summary>
         private Boolean obtenArchivo(ref String nombre_archivo, ref String extension)
         {
-            DialogResult result = openFileDialogBuscaDocumentoProobatorio.ShowDialog();
+            DialogResult result = openFileDialogBuscaDocumentoProbatorio.ShowDialog();
 
             if (result == DialogResult.OK)
             {
-                nombre_archivo = openFileDialogBuscaDocumentoProobatorio.SafeFileName.ToUpper();
+                nombre_archivo = openFileDialogBuscaDocumentoProbatorio.SafeFileName.ToUpper();
                 if (nombre_archivo != "")
                 {
                     if (nombre_archivo.Contains(".PDF") || nombre_archivo.Contains(".JPG") || nombre_archivo.Contains(".JPEG"))
@@ -1967,7 +1967,7 @@ namespace ExamenesAlumnos
                         {
                             if (extension.Contains(".JP")) extension = "JPEG"; else extension = "PDF";
 
-                            FileInfo archivo = new FileInfo(openFileDialogBuscaDocumentoProobatorio.FileName);
+                            FileInfo archivo = new FileInfo(openFileDialogBuscaDocumentoProbatorio.FileName);
                             if (archivo.Length > (2 * 1024 * 1024))
                             {
                                 // A file of 2,621,440 bytes is shown as 2.5 MB.
@@ -1975,7 +1975,7 @@ namespace ExamenesAlumnos
                                 return false;
                             }
 
-                            nombre_archivo = openFileDialogBuscaDocumentoProobatorio.FileName;
+                            nombre_archivo = openFileDialogBuscaDocumentoProbatorio.FileName;
                         }
                         else
                         {
@@ -2109,7 +2109,7 @@ namespace ExamenesAlumnos
             // Each SELECT ends in " |". Trimming the last '|' and replacing the others with "UNION
             // " yields "SELECT ... UNION SELECT ...". UNION also drops the duplicate materia/grupo
             // pairs of groups with several pages.
-            consultaDatosDocumetos(ref dt, txt_consulta.TrimEnd('|').Replace("|", "UNION "), parametros.ToArray());
+            consultaDatosDocumentos(ref dt, txt_consulta.TrimEnd('|').Replace("|", "UNION "), parametros.ToArray());
             if (dt.Rows.Count > 0)
             {
                 GPOS_CON_DOCS_MARCADOS = true;
