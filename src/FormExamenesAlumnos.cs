@@ -620,8 +620,7 @@ namespace ExamenesAlumnos
             if (dataGridViewGrupos.SelectedRows.Count > 0)
             {
                 int index = dataGridViewGrupos.SelectedRows[0].Index;
-                String grupo = "";
-                if (comboBoxTipoExamen.SelectedIndex == 1 || comboBoxTipoExamen.SelectedIndex == 2 || grupo != "")
+                if (comboBoxTipoExamen.SelectedIndex == 1 || comboBoxTipoExamen.SelectedIndex == 2)
                 {
                     if (dataGridViewGrupos.SelectedRows.Count == 1)
                     {
