@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>J12 and J17: the final records and their folios.</summary>
+    /// <summary>The final records and their folios.</summary>
     public class ActasFinalesTests
     {
         public ActasFinalesTests() { Entorno.DatosBase(); }

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>J15: Captura Calificaciones of one Regularización group.</summary>
+    /// <summary>Captura Calificaciones of one Regularización group.</summary>
     public class CapturaCalificacionesTests
     {
         public CapturaCalificacionesTests() { Entorno.DatosBase(); }

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>J5 to J9: the evidence documents of the groups, on the type 4 list of March.</summary>
+    /// <summary>The evidence documents of the groups, on the type 4 list of March.</summary>
     public class DocumentosProbatoriosTests
     {
         static readonly Color NARANJA = Color.FromArgb(250, 215, 160);

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>J4: Imprimir Lista de Calificaciones, and printing on the PDF printer.</summary>
+    /// <summary>Imprimir Lista de Calificaciones, and printing on the PDF printer.</summary>
     public class ImprimirListaCalificacionesTests
     {
         public ImprimirListaCalificacionesTests() { Entorno.DatosBase(); }

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>J10 and J11: payment orders of the teachers.</summary>
+    /// <summary>Payment orders of the teachers.</summary>
     public class OrdenPagoProfesorTests
     {
         public OrdenPagoProfesorTests() { Entorno.DatosBase(); }

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>J1 and J2: the start and the browsing of the exam groups.</summary>
+    /// <summary>The start and the browsing of the exam groups.</summary>
     public class PantallaPrincipalTests
     {
         public PantallaPrincipalTests() { Entorno.DatosBase(); }

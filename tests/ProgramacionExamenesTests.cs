@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>J16: Programación de Exámenes, for SUPERVISORESESCOLARVISUAL users.</summary>
+    /// <summary>Programación de Exámenes, for SUPERVISORESESCOLARVISUAL users.</summary>
     public class ProgramacionExamenesTests
     {
         public ProgramacionExamenesTests() { Entorno.DatosBase(); }

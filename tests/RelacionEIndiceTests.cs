@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>J13 and J14: the relation to check and the index of the book of records.</summary>
+    /// <summary>The relation to check and the index of the book of records.</summary>
     public class RelacionEIndiceTests
     {
         public RelacionEIndiceTests() { Entorno.DatosBase(); }

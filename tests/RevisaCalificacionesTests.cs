@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>J3: Revisar calificaciones, read-only, on the type 4 list of March.</summary>
+    /// <summary>Revisar calificaciones, read-only, on the type 4 list of March.</summary>
     public class RevisaCalificacionesTests
     {
         public RevisaCalificacionesTests() { Entorno.DatosBase(); }
